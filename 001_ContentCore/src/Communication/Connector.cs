@@ -134,7 +134,7 @@ namespace ContentCore.Communication
             }
         }
 
-        void IDisposable.Dispose()
+        public void Dispose()
         {
             Dispose(true);
         }
