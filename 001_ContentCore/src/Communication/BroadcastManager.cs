@@ -73,10 +73,17 @@ namespace ContentCore.Communication
                     }
 
                     // Skips addresses still tentative or duplicated, which could not be bound for
-                    // sending.
-                    if (uni.DuplicateAddressDetectionState != DuplicateAddressDetectionState.Preferred)
+                    // sending; where the runtime does not report the state (Mono on Linux), the
+                    // address is taken.
+                    try
                     {
-                        continue;
+                        if (uni.DuplicateAddressDetectionState != DuplicateAddressDetectionState.Preferred)
+                        {
+                            continue;
+                        }
+                    }
+                    catch (System.NotImplementedException)
+                    {
                     }
 
                     yield return (adapter, uni);
