@@ -15,7 +15,7 @@ namespace ContentCore.Communication
             // 得到 SerialPort的 internalSerialStream 并 Dispose，这个字段是作为内部流来实现操作。
             FieldInfo fieldInfo = typeof(SerialPort).GetField("internalSerialStream",
                 BindingFlags.Instance | BindingFlags.NonPublic);
-            if (fieldInfo.GetValue(this) is Stream serialStream)
+            if (fieldInfo?.GetValue(this) is Stream serialStream)
             {
                 try
                 {

@@ -97,6 +97,7 @@ namespace ContentCore.Communication
        
         public void SendCmd(byte[] buf)
         {
+            Connector.sendcmd(buf);
         }
     }
 }
