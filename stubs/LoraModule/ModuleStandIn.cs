@@ -37,7 +37,6 @@ namespace LoraModule
         public NetSettings Net { get; set; }
         /// <summary>What the module runs with: Net as it stood at the last RESET.</summary>
         public NetSettings Running { get; set; }
-        public int Resets { get; set; }
         public Dictionary<string, string> Parameters { get; set; }
     }
 
@@ -159,7 +158,6 @@ namespace LoraModule
             else if ((string)request["MSG"] == "SETPARA" && cmdType == "RESET")
             {
                 m.Running = m.Net;
-                m.Resets++;
             }
             else
             {

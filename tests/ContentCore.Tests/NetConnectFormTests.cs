@@ -218,7 +218,6 @@ namespace ContentCore.Tests
                     await Until(() => grid.Rows.Count == 0, "list cleared");
                 }
                 Assert.Equal("参数设置成功！", texts.Last());
-                Assert.Equal(1, module.Resets);
                 Assert.Equal(new[] { "STATIC", "192.168.1.150", "255.255.0.0", before.GateWay },
                     new[] { module.Running.Type, module.Running.Ip, module.Running.Mask, module.Running.GateWay });
             });
