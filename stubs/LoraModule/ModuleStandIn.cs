@@ -126,7 +126,8 @@ namespace LoraModule
 
         private static JObject Answer(JObject request, Module m)
         {
-            var answer = new JObject { ["VER"] = "1.0", ["MSG"] = request["MSG"], ["ERR"] = 0, ["TYPE"] = request["TYPE"], ["MAC"] = m.Mac };
+            string msg = (string)request["MSG"];
+            var answer = new JObject { ["VER"] = "1.0", ["MSG"] = msg, ["ERR"] = 0, ["TYPE"] = request["TYPE"], ["MAC"] = m.Mac };
             JToken cmd = request["CMD"];
             string cmdType = cmd is JObject ? (string)cmd["CMDTYPE"] : (string)cmd;
             Match at = Regex.Match(cmdType ?? "", @"^AT\+(\w+)(\?|=(.*))\r\n$");
@@ -143,7 +144,7 @@ namespace LoraModule
                 }
                 answer["CMD"] = $"+{name}:{m.Parameters[name]}\r\n";
             }
-            else if ((string)request["MSG"] == "GETPARA" && cmdType == "NETDEV")
+            else if (msg == "GETPARA" && cmdType == "NETDEV")
             {
                 answer["CMD"] = new JObject
                 {
@@ -151,11 +152,11 @@ namespace LoraModule
                     ["GW"] = m.Net.GateWay, ["DEV"] = m.Name, ["USER"] = m.User, ["PSW"] = m.Psw,
                 };
             }
-            else if ((string)request["MSG"] == "SETPARA" && cmdType == "NETDEV")
+            else if (msg == "SETPARA" && cmdType == "NETDEV")
             {
                 m.Net = new NetSettings { Type = (string)cmd["TYPE"], Ip = (string)cmd["IP"], Mask = (string)cmd["SM"], GateWay = (string)cmd["GW"] };
             }
-            else if ((string)request["MSG"] == "SETPARA" && cmdType == "RESET")
+            else if (msg == "SETPARA" && cmdType == "RESET")
             {
                 m.Running = m.Net;
             }
