@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using ContentCore.Communication;
+using ContentCore.Models;
 using ContentCore.Util;
 using Xunit;
 
@@ -94,6 +98,46 @@ namespace ContentCore.Tests
                 IPEndPoint from = null;
                 Assert.Equal(expected, receiver.Receive(ref from));
             }
+        }
+
+        [Fact]
+        public async Task StartSearch_PassesOverADatagramThatIsNoDevice()
+        {
+            int localPort = IPAndPortHelper.GetFirstAvailablePort(5000);
+            var found = new List<DiscoveredDevice>();
+            Task search = new BroadcastManager().StartSearch(new CancellationTokenSource(1000).Token, d => { found.Add(d); return Task.CompletedTask; }, "x:" + devicePort, localPort);
+            foreach (string reply in new[] { "not json", "null", "FENRINIX1566{\"SN\":\"1\"}FENRINIX1566" })
+            {
+                device.Send(Encoding.UTF8.GetBytes(reply), Encoding.UTF8.GetByteCount(reply), new IPEndPoint(IPAddress.Loopback, localPort));
+            }
+            await search;
+            Assert.Equal("1", found.Single().SN);
+        }
+
+        [Fact]
+        public async Task StartSearch_TwoAtOnce_EachEndsWithItsOwnToken()
+        {
+            var broadcastManager = new BroadcastManager();
+            var watch = Stopwatch.StartNew();
+            Task shortSearch = broadcastManager.StartSearch(new CancellationTokenSource(300).Token, d => Task.CompletedTask, "x:" + devicePort, IPAndPortHelper.GetFirstAvailablePort(5000));
+            Task longSearch = broadcastManager.StartSearch(new CancellationTokenSource(2000).Token, d => Task.CompletedTask, "x:" + devicePort, IPAndPortHelper.GetFirstAvailablePort(5000));
+            await shortSearch;
+            Assert.True(watch.ElapsedMilliseconds < 1500, "the short search waited for the long one");
+            await longSearch;
+        }
+
+        [Fact]
+        public async Task StartSearch_WhoseSendFails_FreesItsPort_AndTheNextSearchRuns()
+        {
+            var broadcastManager = new BroadcastManager();
+            int localPort = IPAndPortHelper.GetFirstAvailablePort(5000);
+            await Assert.ThrowsAsync<FormatException>(() => broadcastManager.StartSearch(new CancellationTokenSource(300).Token, d => Task.CompletedTask, "x:port", localPort));
+            using (var probe = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                probe.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+                probe.Bind(new IPEndPoint(IPAddress.Loopback, localPort));
+            }
+            await broadcastManager.StartSearch(new CancellationTokenSource(300).Token, d => Task.CompletedTask, "x:" + devicePort, localPort);
         }
 
         [Fact]

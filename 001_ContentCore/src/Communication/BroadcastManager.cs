@@ -17,11 +17,6 @@ namespace ContentCore.Communication
     public class BroadcastManager : IBroadcastManager
     {
         /// <summary>
-        /// Static and unlocked: two searches at once share and clear the same list.
-        /// </summary>
-        private static IList<BroadcastClass> broadcastClasses = new List<BroadcastClass>();
-
-        /// <summary>
         /// LocalPort is bound on every adapter address, so it must be free on each of them.
         /// </summary>
         public Task StartSearch(CancellationToken token, System.Func<DiscoveredDevice, Task> func, string searchPro, int LocalPort)
@@ -31,6 +26,9 @@ namespace ContentCore.Communication
 
         private async Task SendBroadcast(CancellationToken token, System.Func<DiscoveredDevice,Task> func, int LocalPort, string searchPro = "www.devices.example:48899")
         {
+            // Each search keeps its own list, so two searches at once neither stop nor clear the
+            // other's.
+            IList<BroadcastClass> broadcastClasses = new List<BroadcastClass>();
             foreach (var value in BroadcastAllNetwork())
             {
                 // The constructor binds the socket and starts sending and receiving, so the search
@@ -121,7 +119,15 @@ namespace ContentCore.Communication
             socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
             IPEndPoint endPoint = new IPEndPoint(bindAddress, bindPort);
             // Binding to the adapter's address makes the broadcast leave through that adapter.
-            socket.Bind(endPoint);
+            try
+            {
+                socket.Bind(endPoint);
+            }
+            catch
+            {
+                socket.Close();
+                throw;
+            }
             if (encoding == null)
             {
                 this.encoding = Encoding.UTF8;
@@ -136,14 +142,20 @@ namespace ContentCore.Communication
         }
 
         /// <summary>
-        /// Waits for both loops, then releases the socket; a second call would fail on the null
-        /// socket.
+        /// Waits for both loops, then releases the socket, also when a loop failed; a second call
+        /// would fail on the null socket.
         /// </summary>
         public async Task Stop()
         {
-            await SendTask;
-            await ReceiveTask;
-            socket.Close();
+            try
+            {
+                await SendTask;
+                await ReceiveTask;
+            }
+            finally
+            {
+                socket.Close();
+            }
             SendTask.Dispose();
             ReceiveTask.Dispose();
             SendTask = null;
@@ -153,8 +165,7 @@ namespace ContentCore.Communication
         }
 
         /// <summary>
-        /// Polls every 100 ms until cancelled. A reply that isn't valid JSON throws, which ends the
-        /// loop and fails the task Stop awaits.
+        /// Polls every 100 ms until cancelled. A datagram that isn't a JSON object is passed over.
         /// </summary>
         private async Task Receive()
         {
@@ -173,7 +184,19 @@ namespace ContentCore.Communication
                     EndPoint endPoint = new IPEndPoint(IPAddress.Any, REMOTE_PORT);
                     int size = socket.ReceiveFrom(buffer, ref endPoint);
                     string meg = encoding.GetString(buffer, 0, size);
-                    var m = Newtonsoft.Json.JsonConvert.DeserializeObject<DiscoveredDevice>(meg.Replace("FENRINIX1566", ""));
+                    DiscoveredDevice m;
+                    try
+                    {
+                        m = Newtonsoft.Json.JsonConvert.DeserializeObject<DiscoveredDevice>(meg.Replace("FENRINIX1566", ""));
+                    }
+                    catch (Newtonsoft.Json.JsonException)
+                    {
+                        continue;
+                    }
+                    if (m == null)
+                    {
+                        continue;
+                    }
                     m.IP = ((IPEndPoint)endPoint).Address.ToString();
                     m.DevPort = ((IPEndPoint)endPoint).Port;
                     m.LocalIP = LocalIp;
