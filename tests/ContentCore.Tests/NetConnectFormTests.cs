@@ -160,8 +160,12 @@ namespace ContentCore.Tests
         {
             ShowDialog(async () =>
             {
-                await Search();
                 var grid = Get<DataGridView>("dgv_devices");
+                var threads = new List<Thread>();
+                ((System.Data.DataTable)grid.DataSource).RowChanged += (s, e) => threads.Add(Thread.CurrentThread);
+                await Search();
+                Assert.NotEmpty(threads);
+                Assert.All(threads, t => Assert.Same(Thread.CurrentThread, t));
                 foreach (Module module in standIn.Modules)
                 {
                     DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["MacAddr"].Value == module.Mac);

@@ -103,6 +103,7 @@ namespace ContentCore.Communication
 
 
                 await broadcastManager.StartSearch(cancellationToken.Token, AddSearchedDevice, data, recvPort);
+                cancellationToken.Dispose();
 
                 isSearch = false;
             }
@@ -120,12 +121,12 @@ namespace ContentCore.Communication
                 {
                     lisDevices.Add(device);
 
-                    dtDevice.Rows.Add(device.IP, device.DevName, device.MAC, device.UserVersion);
-
                     Trace.WriteLine(DateTime.Now.ToString());
 
+                    // The table is bound to the grid, so it is changed on the UI thread.
                     this.BeginInvoke((MethodInvoker)delegate ()
                     {
+                        dtDevice.Rows.Add(device.IP, device.DevName, device.MAC, device.UserVersion);
                         if(dtDevice.Rows.Count > 0)
                          dgv_devices.Refresh();
                     });
@@ -204,8 +205,9 @@ namespace ContentCore.Communication
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                logger.Trace(ex.Message, TraceType.Error);
             }
         }
         private bool isIP(string strIpaddress)
@@ -307,11 +309,12 @@ namespace ContentCore.Communication
                         lisDevices.Clear();
                         dtDevice.Rows.Clear();
                     }
-                    btnSet.Enabled = true;
                 }
+                btnSet.Enabled = true;
             }
             catch
             {
+                MessageBox.Show("参数设置失败！");
                 btnSet.Enabled = true;
             }
         }
