@@ -55,6 +55,7 @@ namespace ContentCore.Communication
                     {
                         var cancels = new CancellationTokenSource(timeout);
                         cancels.Token.Register(state => ((TaskCompletionSource<byte[]>)state).TrySetCanceled(), tcs);
+                        _ = tcs.Task.ContinueWith(t => cancels.Dispose());
                     }
                     string strCmd = Encoding.UTF8.GetString(buf);
                     if (!strCmd.Contains("NETDEV") && !strCmd.Contains("RESET") && !strCmd.Contains("RELD"))
@@ -69,8 +70,9 @@ namespace ContentCore.Communication
                         continue;
                     return null;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    this.logger.Trace(ex.Message, TraceType.Error);
                     return null;
                 }
             }
