@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Text;
+using ContentCore.Communication;
 using ContentCore.Models;
 using Newtonsoft.Json;
 using Xunit;
@@ -53,6 +54,18 @@ namespace ContentCore.Tests
                 Encoding.UTF8.GetString(orderCmd.NetQuery(Cmd.VER, "D4AD20A1B201")));
             Assert.Equal("FENRINIX1566{\"VER\":\"1.0\",\"MSG\":\"SETPARA\",\"TYPE\":\"AT\",\"CMD\":\"AT+CH=72\\r\\n\",\"USER\":\"admin\",\"PSW\":\"admin\",\"MAC\":\"D4AD20A1B201\"}FENRINIX1566",
                 Encoding.UTF8.GetString(orderCmd.NetSet(Cmd.CH, "72", "D4AD20A1B201")));
+            NetConnectForm.username = "user2";
+            NetConnectForm.pwd = "pwd2";
+            try
+            {
+                Assert.Contains("\"USER\":\"user2\",\"PSW\":\"pwd2\"", Encoding.UTF8.GetString(orderCmd.NetQuery(Cmd.VER, "D4AD20A1B201")));
+                Assert.Contains("\"USER\":\"user2\",\"PSW\":\"pwd2\"", Encoding.UTF8.GetString(orderCmd.NetSet(Cmd.CH, "72", "D4AD20A1B201")));
+            }
+            finally
+            {
+                NetConnectForm.username = "admin";
+                NetConnectForm.pwd = "admin";
+            }
         }
 
         [Theory]

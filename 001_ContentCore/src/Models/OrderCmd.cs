@@ -1,4 +1,5 @@
 using ContentCore.Abstracts;
+using ContentCore.Communication;
 using ContentCore.Events;
 using Newtonsoft.Json;
 using System.Collections.Generic;
@@ -95,8 +96,8 @@ namespace ContentCore.Models
                 Msg = "GETPARA",
                 ParamType = "AT",
                 Cmd = string.Format("AT+{0}?\r\n", cmd.ToString()),
-                User = "admin",
-                Pwd = "admin",
+                User = NetConnectForm.username,
+                Pwd = NetConnectForm.pwd,
                 Mac = mac
             };
             string tt2 = JsonConvert.SerializeObject(tt1);
@@ -115,8 +116,8 @@ namespace ContentCore.Models
                 Msg = "SETPARA",
                 ParamType = "AT",
                 Cmd = string.Format("AT+{0}={1}\r\n", cmd.ToString(), value),
-                User = "admin",
-                Pwd = "admin",
+                User = NetConnectForm.username,
+                Pwd = NetConnectForm.pwd,
                 Mac = mac
             };
             string tt2 = JsonConvert.SerializeObject(tt1);
