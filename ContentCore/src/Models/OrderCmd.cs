@@ -90,7 +90,7 @@ namespace ContentCore.Models
         /// </summary>
         public byte[] NetQuery(Cmd cmd, string mac)
         {
-            var tt1 = new CommonCmd()
+            var atCmd = new CommonCmd()
             {
                 Ver = "1.0",
                 Msg = "GETPARA",
@@ -100,9 +100,7 @@ namespace ContentCore.Models
                 Pwd = NetConnectForm.pwd,
                 Mac = mac
             };
-            string tt2 = JsonConvert.SerializeObject(tt1);
-            string tt3 = "FENRINIX1566" + tt2 + "FENRINIX1566";
-            return Encoding.UTF8.GetBytes(tt3);
+            return Encoding.UTF8.GetBytes("FENRINIX1566" + JsonConvert.SerializeObject(atCmd) + "FENRINIX1566");
         }
 
         /// <summary>
@@ -110,7 +108,7 @@ namespace ContentCore.Models
         /// </summary>
         public byte[] NetSet(Cmd cmd, string value, string mac)
         {
-            var tt1 = new CommonCmd()
+            var atCmd = new CommonCmd()
             {
                 Ver = "1.0",
                 Msg = "SETPARA",
@@ -120,9 +118,7 @@ namespace ContentCore.Models
                 Pwd = NetConnectForm.pwd,
                 Mac = mac
             };
-            string tt2 = JsonConvert.SerializeObject(tt1);
-            string tt3 = "FENRINIX1566" + tt2 + "FENRINIX1566";
-            return Encoding.UTF8.GetBytes(tt3);
+            return Encoding.UTF8.GetBytes("FENRINIX1566" + JsonConvert.SerializeObject(atCmd) + "FENRINIX1566");
         }
 
         /// <summary>
@@ -144,20 +140,20 @@ namespace ContentCore.Models
                 }
                 string str = Encoding.UTF8.GetString(Data, 0, Data.Length);
                 // Strips every marker occurrence, not only the two ends, before parsing the JSON.
-                ACKCmd tmp = JsonConvert.DeserializeObject<ACKCmd>(str.Replace("FENRINIX1566", ""));
-                if (tmp.Err == 0)
+                ACKCmd ack = JsonConvert.DeserializeObject<ACKCmd>(str.Replace("FENRINIX1566", ""));
+                if (ack.Err == 0)
                 {
                     netRcv.orderStatus = orderStatus.osSuccess;
 
                     // The reply is accepted only if it names the requested command; otherwise it
                     // counts as an error even when Err is 0.
-                    if (tmp.Cmd.Contains(cmd.ToString()))
+                    if (ack.Cmd.Contains(cmd.ToString()))
                     {
-                        string Tmp_scmd = string.Format("+{0}:", cmd.ToString());
+                        string prefix = string.Format("+{0}:", cmd.ToString());
                         // For "+VER:1.0\r\n", splitting on "+VER:" gives ["", "1.0\r\n"]; a reply
                         // without the "+cmd:" prefix leaves no element 1, and that exception falls
                         // into the catch.
-                        string[] sparam = tmp.Cmd.Split(new string[] { Tmp_scmd }, System.StringSplitOptions.None);
+                        string[] sparam = ack.Cmd.Split(new string[] { prefix }, System.StringSplitOptions.None);
                         // MQTT/ALI subscribe and publish values keep their CR/LF; all others have
                         // them stripped.
                         if (cmd.ToString() == "MQTTSUB" || cmd.ToString() == "MQTTPUB" || cmd.ToString() == "ALISUB" || cmd.ToString() == "ALIPUB")
@@ -200,11 +196,11 @@ namespace ContentCore.Models
             {
                 // Null Data throws here and ends in the catch as osERR2.
                 string str = Encoding.UTF8.GetString(Data, 0, Data.Length);
-                ACKCmd tmp = JsonConvert.DeserializeObject<ACKCmd>(str.Replace("FENRINIX1566", ""));
-                if (tmp.Err == 0)
+                ACKCmd ack = JsonConvert.DeserializeObject<ACKCmd>(str.Replace("FENRINIX1566", ""));
+                if (ack.Err == 0)
                 {
                     netRcv.orderStatus = orderStatus.osSuccess;
-                    netRcv.paramData = tmp.Cmd;
+                    netRcv.paramData = ack.Cmd;
                     logger.Trace(str, TraceType.RX);
                 }
                 else
@@ -228,15 +224,15 @@ namespace ContentCore.Models
         /// </summary>
         public orderStatus GetQueryOrder(string param, string scmd)
         {
-            string Tmp_scmd = "+" + scmd + ":";
+            string prefix = "+" + scmd + ":";
             // Z gets no "+Z:" echo, so a plain OK counts as success.
             if (scmd == "Z" && param.ToUpper().Contains("OK"))
             {
                 return orderStatus.osSuccess;
             }
-            // Tmp_scmd is used as written, so scmd must already be upper case to match the
+            // prefix is used as written, so scmd must already be upper case to match the
             // upper-cased reply.
-            if (param.ToUpper().Contains(Tmp_scmd))
+            if (param.ToUpper().Contains(prefix))
             {
                 return orderStatus.osSuccess;
             }
@@ -258,14 +254,13 @@ namespace ContentCore.Models
 
         public orderStatus GetSaveOrder(string param, string scmd)
         {
-            string Tmp_scmd = "OK";
             // Checked first because "SEND OK" also contains "OK" and would otherwise count as
             // success.
             if (param.Contains("SEND OK"))
             {
                 return orderStatus.osFailure;
             }
-            if (param.ToUpper().Contains(Tmp_scmd))
+            if (param.ToUpper().Contains("OK"))
             {
                 return orderStatus.osSuccess;
             }
