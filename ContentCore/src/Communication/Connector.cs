@@ -84,7 +84,7 @@ namespace ContentCore.Communication
             }
         }
 
-        public void Send(byte[] send, int bufIndex, int bugLength)
+        public void Send(byte[] send, int bufIndex, int bufLength)
         {            
             // Broadcast sends need SO_BROADCAST set, otherwise SendTo fails with an access error.
             if (ip.Equals(IPAddress.Broadcast))
@@ -92,7 +92,7 @@ namespace ContentCore.Communication
                 //发送广播前先设置广播属性
                 socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
             }
-            socket.SendTo(send, bufIndex, bugLength, SocketFlags.None, new IPEndPoint(ip, remoteport));
+            socket.SendTo(send, bufIndex, bufLength, SocketFlags.None, new IPEndPoint(ip, remoteport));
         }
 
         public void sendcmd(byte[] send)

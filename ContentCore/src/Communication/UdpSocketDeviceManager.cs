@@ -1,6 +1,5 @@
 namespace ContentCore.Communication
 {
-    using ContentCore.Communication;
     using ContentCore.Models;
     using ContentCore.Util;
     using System;
@@ -81,17 +80,17 @@ namespace ContentCore.Communication
         {
             if (waitTCS != null)
             {
-                void cs(Task t) => Connector.OnReceived -= ct;
+                void Unsubscribe(Task t) => Connector.OnReceived -= OnAck;
                 // When ACK is received
-                void ct(object sender, UdpRecvEventArgs e)
+                void OnAck(object sender, UdpRecvEventArgs e)
                 {
                     if (e.Recv.Length < 3)
                         return;
                     waitTCS.TrySetResult(e.Recv.AsSpan(0).ToArray());
                 }
 
-                Connector.OnReceived += ct;
-                _ = waitTCS.Task.ContinueWith(cs);
+                Connector.OnReceived += OnAck;
+                _ = waitTCS.Task.ContinueWith(Unsubscribe);
             }
             Connector.Send(buf, 0, buf.Length);
             return Task.CompletedTask;
