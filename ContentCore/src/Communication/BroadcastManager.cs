@@ -183,11 +183,11 @@ namespace ContentCore.Communication
                 {
                     EndPoint endPoint = new IPEndPoint(IPAddress.Any, REMOTE_PORT);
                     int size = socket.ReceiveFrom(buffer, ref endPoint);
-                    string meg = encoding.GetString(buffer, 0, size);
+                    string msg = encoding.GetString(buffer, 0, size);
                     DiscoveredDevice m;
                     try
                     {
-                        m = Newtonsoft.Json.JsonConvert.DeserializeObject<DiscoveredDevice>(meg.Replace("FENRINIX1566", ""));
+                        m = Newtonsoft.Json.JsonConvert.DeserializeObject<DiscoveredDevice>(msg.Replace("FENRINIX1566", ""));
                     }
                     catch (Newtonsoft.Json.JsonException)
                     {
@@ -217,7 +217,7 @@ namespace ContentCore.Communication
             if (strArray.Length == 2)
             {
                 // A port that is not an integer throws and faults the send task.
-                var point = new System.Net.IPEndPoint(IPAddress.Broadcast, int.Parse(strArray[1]));
+                var point = new IPEndPoint(IPAddress.Broadcast, int.Parse(strArray[1]));
                 if (Util.publicFun.IsHexadecimal(strArray[0]))
                 {
                     socket.SendTo(Util.publicFun.HexStrTobyte(strArray[0]), point);

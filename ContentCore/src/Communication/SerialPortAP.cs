@@ -8,7 +8,7 @@ namespace ContentCore.Communication
     /// <summary>
     /// COM端口
     /// </summary>
-    public class SerialPortAP : System.IO.Ports.SerialPort
+    public class SerialPortAP : SerialPort
     {
         protected override void Dispose(bool disposing)
         {

@@ -1,4 +1,3 @@
-using ContentCore.Models;
 using System;
 
 namespace ContentCore.Models
