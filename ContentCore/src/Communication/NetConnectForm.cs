@@ -91,19 +91,19 @@ namespace ContentCore.Communication
                 lisDevices.Clear();
                 dtDevice.Rows.Clear();
 
-                CancellationTokenSource cancellationToken = new CancellationTokenSource(TimeSpan.FromMilliseconds(5000));
+                CancellationTokenSource cancellationTokenSource = new CancellationTokenSource(TimeSpan.FromMilliseconds(5000));
                 int recvPort = IPAndPortHelper.GetFirstAvailablePort(5000);
-                SearchCmd SearchCmd = new SearchCmd()
+                SearchCmd searchCmd = new SearchCmd()
                 {
                     Ver = "1.0",
                     SearchMsg = "SEARCH",
                     DevType = "LORA"
                 };
-                string data = "FENRINIX1566" + JsonConvert.SerializeObject(SearchCmd) + "FENRINIX1566";
+                string data = "FENRINIX1566" + JsonConvert.SerializeObject(searchCmd) + "FENRINIX1566";
 
 
-                await broadcastManager.StartSearch(cancellationToken.Token, AddSearchedDevice, data, recvPort);
-                cancellationToken.Dispose();
+                await broadcastManager.StartSearch(cancellationTokenSource.Token, AddSearchedDevice, data, recvPort);
+                cancellationTokenSource.Dispose();
 
                 isSearch = false;
             }
@@ -186,9 +186,9 @@ namespace ContentCore.Communication
                             Pwd = pwd,
                             Mac = mac
                         };
-                        string netSrt = "FENRINIX1566" + JsonConvert.SerializeObject(NetDev) + "FENRINIX1566";
+                        string netStr = "FENRINIX1566" + JsonConvert.SerializeObject(NetDev) + "FENRINIX1566";
 
-                        byte[] recvData = await udpSocketDeviceManager.SendWaitRecv(System.Text.Encoding.UTF8.GetBytes(netSrt), TimeSpan.FromSeconds(3), 3);
+                        byte[] recvData = await udpSocketDeviceManager.SendWaitRecv(System.Text.Encoding.UTF8.GetBytes(netStr), TimeSpan.FromSeconds(3), 3);
                         var cmd = JsonConvert.DeserializeObject<QueryACKCmd>(System.Text.Encoding.UTF8.GetString(recvData, 0, recvData.Length).Replace("FENRINIX1566", ""));
 
                         if (cmd.Err == 0)
@@ -277,9 +277,9 @@ namespace ContentCore.Communication
                         Pwd = pwd,
                         Mac = mac
                     };
-                    string netSrt = "FENRINIX1566" + JsonConvert.SerializeObject(NetDev) + "FENRINIX1566";
+                    string netStr = "FENRINIX1566" + JsonConvert.SerializeObject(NetDev) + "FENRINIX1566";
 
-                    byte[] recvData = await udpSocketDeviceManager.SendWaitRecv(System.Text.Encoding.UTF8.GetBytes(netSrt), TimeSpan.FromSeconds(3), 3);
+                    byte[] recvData = await udpSocketDeviceManager.SendWaitRecv(System.Text.Encoding.UTF8.GetBytes(netStr), TimeSpan.FromSeconds(3), 3);
                     var cmd = JsonConvert.DeserializeObject<ACKCmd>(System.Text.Encoding.UTF8.GetString(recvData, 0, recvData.Length).Replace("FENRINIX1566", ""));
                     
                     if (cmd.Err == 0)
