@@ -40,7 +40,6 @@ namespace ContentCore.Communication
             // Completes only once cancellation ends each receive loop; with no usable adapter it
             // completes at once.
             await Task.WhenAll(broadcastClasses.Select(i => i.Stop()));
-            broadcastClasses.Clear();
         }
 
         private System.Func<DiscoveredDevice, Task> CreateDiscoveredFunc(System.Func<DiscoveredDevice,Task> func)

@@ -127,8 +127,7 @@ namespace ContentCore.Communication
                     this.BeginInvoke((MethodInvoker)delegate ()
                     {
                         dtDevice.Rows.Add(device.IP, device.DevName, device.MAC, device.UserVersion);
-                        if(dtDevice.Rows.Count > 0)
-                         dgv_devices.Refresh();
+                        dgv_devices.Refresh();
                     });
                 }
             });
