@@ -91,7 +91,7 @@ namespace ContentCore.Communication
                 lisDevices.Clear();
                 dtDevice.Rows.Clear();
 
-                CancellationTokenSource cancellationTokenSource = new CancellationTokenSource(TimeSpan.FromMilliseconds(5000));
+                using CancellationTokenSource cancellationTokenSource = new CancellationTokenSource(TimeSpan.FromMilliseconds(5000));
                 int recvPort = IPAndPortHelper.GetFirstAvailablePort(5000);
                 SearchCmd searchCmd = new SearchCmd()
                 {
@@ -103,7 +103,6 @@ namespace ContentCore.Communication
 
 
                 await broadcastManager.StartSearch(cancellationTokenSource.Token, AddSearchedDevice, data, recvPort);
-                cancellationTokenSource.Dispose();
 
                 isSearch = false;
             }
